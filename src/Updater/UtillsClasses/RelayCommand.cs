@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Input;
+
+namespace Updater.UtillsClasses;
+
+public class RelayCommand : ICommand
+{
+    private readonly Action<object> _execute;
+    private readonly Predicate<object> _canExecute;
+
+    /// <summary>
+    /// A null canExecute means the command can always run.
+    /// </summary>
+    public RelayCommand(Action<object> execute, Predicate<object> canExecute)
+    {
+        _execute = execute;
+        _canExecute = canExecute;
+    }
+
+    public event EventHandler CanExecuteChanged
+    {
+        add => CommandManager.RequerySuggested += value;
+        remove => CommandManager.RequerySuggested -= value;
+    }
+
+    public bool CanExecute(object parameter) => _canExecute == null || _canExecute(parameter);
+
+    public void Execute(object parameter) => _execute(parameter);
+}
