@@ -51,8 +51,8 @@ namespace UpdaterWPF
 
                 if(value != null)
                 {
-                    string regex = @"(" + key + @")(=)(.*)";
-                    Text = Regex.Replace(Text, regex, "$1=" + value + "\r\n");
+                    string regex = @"(" + key + @")(=)([^\r\n]*)";
+                    Text = Regex.Replace(Text, regex, "$1=" + value);
                 }
             }
             using (StreamWriter fstr_out = new StreamWriter(AppDomain.CurrentDomain.BaseDirectory + "system\\Option.ini", false, Encoding.UTF8))
@@ -100,9 +100,9 @@ namespace UpdaterWPF
             {
                 Text = fstr_in.ReadToEnd();
             }
-            // Only lines ending in \r are read, so a final line without a line break is never
-            // parsed. The value group stops before the \r.
-            foreach (Match m in Regex.Matches(Text, @"(.*)(=)(.*)\r"))
+            // Every line with '=' is read, the last one too. The value group runs to the end of
+            // its line and stops before the line break, \r\n or \n.
+            foreach (Match m in Regex.Matches(Text, @"(.*)(=)([^\r\n]*)"))
             {
                 string key = m.Groups[1].Value;
                 string value = m.Groups[3].Value;

@@ -39,4 +39,12 @@ public class OptionModelTests
         Assert.Contains("PartyLooting=2\r\n", saved);
         Assert.Contains("[Sound]\r\nVolume=5\r\n", saved);
     }
+
+    [Fact]
+    public void Save_KeepsTheLastKeyAndEachLineBreak()
+    {
+        var saved = Save("[Video]\r\nGamePlayViewportX=800\r\nGamePlayViewportY=600\nRefreshRate=60", "1920*1080 32bit", null);
+
+        Assert.Equal("[Video]\r\nGamePlayViewportX=1920\r\nGamePlayViewportY=1080\nRefreshRate=60", saved);
+    }
 }
