@@ -33,10 +33,12 @@ public partial class MainWindow : Window
         }
 
         LanguageCombo.DataContext = _localization;
+        var lang = LangInfo.Lang;
         _localization.Initialize((Languages)Settings.Default.Lang);
-        // Initialize applies only a language other than the current one, so the texts are set
-        // here as well.
-        ApplyLocalization();
+        // Initialize applies, and so localizes this window, only a language other than the
+        // current one; when it kept the language, the texts are set here.
+        if (LangInfo.Lang == lang)
+            ApplyLocalization();
     }
 
     public void ApplyLocalization()
