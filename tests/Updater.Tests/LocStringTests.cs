@@ -24,4 +24,23 @@ public class LocStringTests
             LangInfo.Lang = current;
         }
     }
+
+    [Fact]
+    public void LocStringTwoParams_FillsBothSlots_AndGivesEnglishForOtherLanguages()
+    {
+        var text = new LocStringTwoParams("Файл {0} из {1}", "File {0} of {1}") { Param1 = "3", Param2 = "7" };
+        var current = LangInfo.Lang;
+        try
+        {
+            foreach (var (lang, expected) in new[] { (Languages.Rus, "Файл 3 из 7"), (Languages.Eng, "File 3 of 7"), (Languages.Ukr, "File 3 of 7") })
+            {
+                LangInfo.Lang = lang;
+                Assert.Equal(expected, text.GetLocStr);
+            }
+        }
+        finally
+        {
+            LangInfo.Lang = current;
+        }
+    }
 }
