@@ -10,12 +10,11 @@ public class LocStringTwoParams : LocString
     }
 
     /// <summary>
-    /// Only Russian and English have formats here. Any other current language gets the English one.
+    /// Only Russian and English have formats here. Every other language gets the English one.
     /// </summary>
     public override string GetLocStr => LangInfo.Lang switch
     {
         Languages.Rus => string.Format(_rusStr, Param1, Param2),
-        Languages.Eng => string.Format(_engStr, Param1, Param2),
         _ => string.Format(_engStr, Param1, Param2)
     };
 }
