@@ -73,10 +73,10 @@ namespace UpdaterWPF.View
                                                                 "4x"};
 
         /// <summary>
-        /// lang true selects Russian. The XAML button texts are already Russian, so only the
-        /// English backdrop is hidden.
+        /// The XAML button texts are already Russian, so for Russian only the English backdrop is
+        /// hidden.
         /// </summary>
-        public OptionWindow(bool lang, string path)
+        public OptionWindow(bool isRussian, string path)
         {
             InitializeComponent();
             try
@@ -94,7 +94,7 @@ namespace UpdaterWPF.View
             refreshCombo.ItemsSource = ComboRefreshSource;
             alisingCombo.ItemsSource = ComboAliasingSource;
 
-            if (lang) {
+            if (isRussian) {
                 rectSettingsENG.Visibility = System.Windows.Visibility.Hidden;
                 lutCombo.ItemsSource = ComboLutSource;
             }
