@@ -1,8 +1,5 @@
 namespace Updater.HashZip.ZIPLib {
 	internal enum ZlibStreamFlavor { ZLIB = 1950, DEFLATE = 1951, GZIP = 1952 }
-}
-
-namespace Updater.HashZip.ZIPLib {
 
 	internal enum BlockState {
 		/// <summary>
