@@ -1,7 +1,4 @@
 namespace Updater.Models {
-    /// <summary>
-    /// Quick is 0, so an unset UpdateTypes value means Quick.
-    /// </summary>
     public enum UpdateTypes {
         Quick,
         Full

@@ -12,7 +12,6 @@ public class ViewModelBase : INotifyPropertyChanged
     [NotifyPropertyChangedInvocator]
     protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
     {
-        // With no subscribers nothing is raised. CallerMemberName supplies the property name.
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 }

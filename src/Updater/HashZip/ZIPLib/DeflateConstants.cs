@@ -2,9 +2,6 @@ namespace Updater.HashZip.ZIPLib {
 	internal enum ZlibStreamFlavor { ZLIB = 1950, DEFLATE = 1951, GZIP = 1952 }
 
 	internal enum BlockState {
-		/// <summary>
-		/// NeedMore is set to 0 explicitly, and the rest follow as 1, 2 and 3.
-		/// </summary>
 		NeedMore = 0,      // block not completed, need more input or more output
 		BlockDone,         // block flush performed
 		FinishStarted,     // finish started, need only more output at next deflate

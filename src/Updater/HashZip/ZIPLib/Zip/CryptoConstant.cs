@@ -5,8 +5,5 @@ namespace Updater.HashZip.ZIPLib.Zip {
 		Decrypt,
 	}
 
-    /// <summary>
-    /// AddOnly is 0, so an unset AddOrUpdateAction means AddOnly.
-    /// </summary>
     internal enum AddOrUpdateAction { AddOnly, AddOrUpdate }
 }

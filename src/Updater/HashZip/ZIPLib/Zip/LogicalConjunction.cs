@@ -3,9 +3,6 @@ namespace Updater.HashZip.ZIPLib.Zip {
     /// Enumerates the options for a logical conjunction.  This enum is intended for internal use.
     /// </summary>
     internal enum LogicalConjunction {
-        /// <summary>
-        /// NONE is 0, so an unset value means no conjunction.
-        /// </summary>
         NONE,
         AND,
         OR,
