@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using JetBrains.Annotations;
-using Updater.Annotations;
 
 namespace Updater.UtillsClasses;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
-using System.Windows.Media.Effects;
 
-using UpdaterWPF;
 using Updater.Localization;
 using Updater.Properties;
 using Updater.UtillsClasses;

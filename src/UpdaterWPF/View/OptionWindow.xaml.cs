@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 
-using UpdaterWPF;
-
 namespace UpdaterWPF.View
 {
     public partial class OptionWindow : Window
